@@ -33,6 +33,9 @@ namespace EdgeDetectionMethods
         // A string array to hold file names
         string[] strFiles;
 
+        // Path of the file the shown picture came from, where Save writes it back
+        string strFilePath;
+
         // An Image array to hold images
         Bitmap[] bFiles;
 
@@ -124,7 +127,7 @@ namespace EdgeDetectionMethods
             
             // Initializes the myOpenFileDialog variables
             myOpenFileDialog.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
-            myOpenFileDialog.Filter = "Bitmap files (*.bmp)|*.bmp|Jpeg files (*.jpg)|*.jpg|Tiff files (*.tiff)|*.tiff|All valid files (*.bmp/*.jpg)|*.bmp/*.jpg";
+            myOpenFileDialog.Filter = "Bitmap files (*.bmp)|*.bmp|Jpeg files (*.jpg)|*.jpg|Tiff files (*.tiff)|*.tiff|All valid files (*.bmp/*.jpg)|*.bmp;*.jpg";
             // FilterIndex counts from 1, so 2 selects the Jpeg entry.
             myOpenFileDialog.FilterIndex = 2;
             // Puts the process's current directory back after the dialog closes.
@@ -172,6 +175,7 @@ namespace EdgeDetectionMethods
 
                     // Sets text of form to the show the filename of the image
                     this.Text = "Edge Detector Methods - " + myOpenFileDialog.FileName;
+                    strFilePath = myOpenFileDialog.FileName;
 
                     // Enables relevant filter dropdown buttons and the edit menu
                     applyEdgeDetectionFilterToolStripMenuItem.Enabled = true;
@@ -179,6 +183,8 @@ namespace EdgeDetectionMethods
                     // placeholder before a picture is loaded.
                     applyFilterToolStripMenuItem.Enabled = true;
                     editToolStripMenuItem.Enabled = true;
+                    saveToolStripMenuItem.Enabled = true;
+                    saveAsToolStripMenuItem.Enabled = true;
 
                     // j follows FileNames in the same order as the foreach, so bFiles[j] lines up
                     // with strFiles[j] after the copy below.
@@ -435,7 +441,7 @@ namespace EdgeDetectionMethods
 
             // Set inforamtion about the dialog
             mySaveFileDialog.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
-            mySaveFileDialog.Filter = "Bitmap files (*.bmp)|*.bmp|Jpeg files (*.jpg)|*.jpg|All valid files (*.bmp/*.jpg)|*.bmp/*.jpg";
+            mySaveFileDialog.Filter = "Bitmap files (*.bmp)|*.bmp|Jpeg files (*.jpg)|*.jpg|All valid files (*.bmp/*.jpg)|*.bmp;*.jpg";
             // FilterIndex counts from 1, so 1 selects the Bitmap entry.
             mySaveFileDialog.FilterIndex = 1;
             mySaveFileDialog.RestoreDirectory = true;
@@ -454,7 +460,7 @@ namespace EdgeDetectionMethods
         /// </summary>
         private void SaveFile(Object sender, EventArgs e)
         {
-            bitmapImage.Save(bitmapImage.ToString());
+            bitmapImage.Save(strFilePath);
         }
 
         /// <summary>
@@ -524,6 +530,7 @@ namespace EdgeDetectionMethods
                     // bitmapImage in place, so filtering the shown frame also changes bFiles[j]
                     // and every later view of it.
                     bitmapImage = bFiles[j];
+                    strFilePath = strFiles[j];
                     break;
                 }
             }
@@ -911,6 +918,7 @@ namespace EdgeDetectionMethods
             this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
             this.saveToolStripMenuItem.Size = new System.Drawing.Size(159, 22);
             this.saveToolStripMenuItem.Text = "&Save";
+            this.saveToolStripMenuItem.Click += new System.EventHandler(this.SaveFile);
             // 
             // saveAsToolStripMenuItem
             // 
