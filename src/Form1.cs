@@ -126,7 +126,7 @@ namespace EdgeDetectionMethods
             dZoom = 1.0;
             
             // Initializes the myOpenFileDialog variables
-            myOpenFileDialog.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
+            myOpenFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             myOpenFileDialog.Filter = "Bitmap files (*.bmp)|*.bmp|Jpeg files (*.jpg)|*.jpg|Tiff files (*.tiff)|*.tiff|All valid files (*.bmp/*.jpg)|*.bmp;*.jpg";
             // FilterIndex counts from 1, so 2 selects the Jpeg entry.
             myOpenFileDialog.FilterIndex = 2;
@@ -262,9 +262,8 @@ namespace EdgeDetectionMethods
                 // Run BasicEdgeDetect and if it ran properly, run OnPaint
                 if (EdgeDetectionMethods.BasicEdgeDetect(bitmapImage, Convert.ToByte(gt.txtBoxThreshold.Text), "KIRSH", customMatrix))
                 {
-                    // Reached only after Convert.ToByte accepted the threshold text. Non-numeric
-                    // text or a value outside 0 to 255 throws after the backup has already been
-                    // taken.
+                    // GetThreshold closes with OK only on a threshold from 0 to 255, so
+                    // Convert.ToByte accepts its text.
                     this.Invalidate();
                 }
             }
@@ -440,7 +439,7 @@ namespace EdgeDetectionMethods
             SaveFileDialog mySaveFileDialog = new SaveFileDialog();
 
             // Set inforamtion about the dialog
-            mySaveFileDialog.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
+            mySaveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             mySaveFileDialog.Filter = "Bitmap files (*.bmp)|*.bmp|Jpeg files (*.jpg)|*.jpg|All valid files (*.bmp/*.jpg)|*.bmp;*.jpg";
             // FilterIndex counts from 1, so 1 selects the Bitmap entry.
             mySaveFileDialog.FilterIndex = 1;
@@ -449,9 +448,9 @@ namespace EdgeDetectionMethods
             // If Ok button is pressed, save file
             if (DialogResult.OK == mySaveFileDialog.ShowDialog())
             {
-                // This overload does not take the format from the chosen extension or filter; it
-                // picks it from the image itself.
-                bitmapImage.Save(mySaveFileDialog.FileName);
+                // The format follows the chosen name's extension: JPEG for .jpg or .jpeg, else bitmap.
+                string strExtension = Path.GetExtension(mySaveFileDialog.FileName).ToLower();
+                bitmapImage.Save(mySaveFileDialog.FileName, (strExtension == ".jpg" || strExtension == ".jpeg") ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Bmp);
             }
         }
 

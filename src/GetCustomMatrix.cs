@@ -5,7 +5,7 @@ namespace EdgeDetectionMethods
     /// <summary>
     /// Asks the user for a custom 3x3 edge matrix: maskedTextBox1 to maskedTextBox9 hold the
     /// kernel row by row, maskedTextBox10 the factor and maskedTextBox11 the offset. Form1 reads
-    /// and converts them itself.
+    /// and converts them itself, so OK closes the dialog only when each holds a whole number.
     /// </summary>
     public class GetCustomMatrix : Form
     {
@@ -15,6 +15,24 @@ namespace EdgeDetectionMethods
         public GetCustomMatrix()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Keeps the dialog open after OK while a box holds text that Convert.ToInt32 refuses
+        /// </summary>
+        private void GetCustomMatrix_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            int iValue;
+
+            foreach (Control control in Controls)
+            {
+                if ((DialogResult == DialogResult.OK) && (control is MaskedTextBox) && !int.TryParse(control.Text, out iValue))
+                {
+                    MessageBox.Show("Please enter a whole number in every box");
+                    e.Cancel = true;
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -214,6 +232,7 @@ namespace EdgeDetectionMethods
             this.Name = "GetCustomMatrix";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Custom Matrix";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GetCustomMatrix_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

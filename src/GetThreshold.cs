@@ -4,7 +4,8 @@ namespace EdgeDetectionMethods
 {
     /// <summary>
     /// Asks the user for one value: the edge threshold, or the number that the word given to
-    /// the constructor names ("Blur", "Zoom"). Form1 reads and converts txtBoxThreshold itself.
+    /// the constructor names ("Blur", "Zoom"). Form1 reads and converts txtBoxThreshold itself,
+    /// so OK closes the dialog only on text that Form1's conversion takes.
     /// </summary>
     public class GetThreshold : Form
     {
@@ -25,6 +26,27 @@ namespace EdgeDetectionMethods
 
             this.Text = strName;
             lblThreshold.Text = strName;
+        }
+
+        /// <summary>
+        /// Keeps the dialog open after OK while the text is not what Form1 converts it to: a
+        /// byte for a threshold, a whole number for Blur, a number for Zoom
+        /// </summary>
+        private void GetThreshold_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            byte bThreshold;
+            int iBlur;
+            double dZoom;
+            string strValue = txtBoxThreshold.Text;
+            bool bValid = (Text == "Zoom") ? double.TryParse(strValue, out dZoom)
+                        : (Text == "Blur") ? int.TryParse(strValue, out iBlur)
+                        : byte.TryParse(strValue, out bThreshold);
+
+            if ((DialogResult == DialogResult.OK) && !bValid)
+            {
+                MessageBox.Show("Please enter a valid value for " + lblThreshold.Text);
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
@@ -103,6 +125,7 @@ namespace EdgeDetectionMethods
             this.Name = "GetThreshold";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Threshold";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GetThreshold_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -25,6 +25,9 @@ namespace EdgeDetectionMethods.Tests
         public Form1Tests()
         {
             Directory.CreateDirectory(strFolder);
+            // The file dialogs start in the pictures folder. An empty one keeps Mono's dialog from
+            // making thumbnails, whose thread can hang a dialog that is answered at once.
+            Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", Directory.CreateDirectory(Path.Combine(strFolder, "Pictures")).FullName);
             form.Show();
             Pump();
         }
@@ -101,12 +104,20 @@ namespace EdgeDetectionMethods.Tests
                 if (top != null && top != answered && queue.Count > 0)
                 {
                     answered = top;
-                    queue.Dequeue()(top);
+                    // Answered from the message loop, so that a message box the answer opens
+                    // is answered at a later tick
+                    top.BeginInvoke(queue.Dequeue(), top);
                 }
             };
             timer.Start();
-            item.PerformClick();
-            timer.Dispose();
+            try
+            {
+                item.PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             Assert.Empty(queue);
             Pump();
         }
@@ -255,6 +266,15 @@ namespace EdgeDetectionMethods.Tests
 
             Click(Item("Apply Edge &Detection Filter", "&Kirsh"), Cancel);
             Click(Item("Apply Edge &Detection Filter", "&Custom Matrix"), Press("&OK"), Cancel);
+
+            // Text that Form1 cannot convert keeps the dialog open with a message
+            Click(Item("Apply Edge &Detection Filter", "&Kirsh"), Type("300"), Press("OK"), Cancel);
+            Action<Form> letter = f =>
+            {
+                ((GetCustomMatrix) f).maskedTextBox1.Text = "x";
+                ((Button) f.AcceptButton).PerformClick();
+            };
+            Click(Item("Apply Edge &Detection Filter", "&Custom Matrix"), letter, Press("OK"), Cancel);
 
             Assert.Equal(Pixels(Square(Color.Navy)), Pixels(Shown));
             Assert.Null(Field("bitmapBackup"));
