@@ -757,7 +757,7 @@ namespace EdgeDetectionMethods
                 case "&Fit To Window":
                     // Scales by width only, so a tall picture can still scroll. Example: a form
                     // 935 wide and an image 450 wide give (935 - 35) / 450 = 2.0.
-                    dZoom = (double) (this.Width - 35) / (double) bitmapImage.Width;
+                    dZoom = (double) (this.Width - 35) / bitmapImage.Width;
                     bFitToWindow = true;
                     break;
 
@@ -789,7 +789,7 @@ namespace EdgeDetectionMethods
 
             // Same formula as the Fit To Window case, so the picture keeps filling the form width
             // as it resizes.
-            dZoom = (double) (this.Width - 35) / (double) bitmapImage.Width;
+            dZoom = (double) (this.Width - 35) / bitmapImage.Width;
             this.AutoScrollMinSize = new Size((int) (bitmapImage.Width * dZoom), menuStrip1.Height + (int) (bitmapImage.Height * dZoom));
 
             // Reruns OnPaint
